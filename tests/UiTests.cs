@@ -101,6 +101,7 @@ public class UiTests : SceneTest
     {
         GameObject item = new GameObject("Item");
         item.transform.parent = MakeUi().transform;
+        item.transform.position = new Vector3(0.1f, 0, 0);
         UISprite sprite = item.AddComponent<UISprite>();
         sprite.alpha = 0.5f;
         DragItem drag = item.AddComponent<DragItem>();
@@ -118,16 +119,16 @@ public class UiTests : SceneTest
         Assert.Equal("touch", sprite.spriteName);
         Assert.Equal(1f, sprite.alpha, 3);
         Near(autoMove ? Vector3.one : Vector3.one * 1.2f, item.transform.localScale);
-        Assert.Equal(autoMove ? 0.5f : 0f, item.transform.position.x, 3);
+        Assert.Equal(autoMove ? 0.5f : 0.1f, item.transform.position.x, 3);
 
         UICamera.currentTouch.pos = new Vector2(736, 384);
         item.SendMessage("OnDrag", new Vector2(96, 64));
-        Assert.Equal(autoMove ? 0.8f : 0.3f, item.transform.position.x, 3);
+        Assert.Equal(autoMove ? 0.8f : 0.4f, item.transform.position.x, 3);
         Assert.Equal(0.2f, item.transform.position.y, 3);
 
         item.SendMessage("OnPress", false);
         Run(0.4f);
-        Near(Vector3.zero, item.transform.position);
+        Near(new Vector3(0.1f, 0, 0), item.transform.position);
         Near(Vector3.one, item.transform.localScale);
         Assert.Equal("back", sprite.spriteName);
         Assert.Equal(0.8f, sprite.alpha, 3);
