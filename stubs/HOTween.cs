@@ -26,6 +26,8 @@ namespace Holoville.HOTween
         {
             public object Target, Start, End;
             public string Prop;
+            public PropertyInfo Property;
+            public FieldInfo Field;
             public float Duration, Delay, Elapsed;
             public bool Relative, Started;
             public EaseType Ease;
@@ -42,7 +44,8 @@ namespace Holoville.HOTween
         public static void To(object target, float duration, string propName, object endValue, bool isRelative, EaseType easeType, float delay)
         {
             msTweens.RemoveAll(t => t.Target == target && t.Prop == propName);
-            msTweens.Add(new Tween { Target = target, Prop = propName, End = endValue, Duration = duration, Delay = delay, Relative = isRelative, Ease = easeType });
+            msTweens.Add(new Tween { Target = target, Prop = propName, End = endValue, Duration = duration, Delay = delay, Relative = isRelative, Ease = easeType,
+                Property = target.GetType().GetProperty(propName), Field = target.GetType().GetField(propName) });
         }
 
         internal static void Clear() { msTweens.Clear(); }
@@ -62,22 +65,20 @@ namespace Holoville.HOTween
                 return false;
             if ((tw.Elapsed += deltaTime) < tw.Delay)
                 return true;
-            PropertyInfo property = tw.Target.GetType().GetProperty(tw.Prop);
-            FieldInfo field = tw.Target.GetType().GetField(tw.Prop);
             if (!tw.Started)
             {
                 tw.Started = true;
-                tw.Start = property != null ? property.GetValue(tw.Target) : field.GetValue(tw.Target);
+                tw.Start = tw.Property != null ? tw.Property.GetValue(tw.Target) : tw.Field.GetValue(tw.Target);
                 if (tw.Relative)
                     tw.End = Lerp(tw.Start, tw.End, 1f, true);
             }
             float t = tw.Duration <= 0f ? 1f : Math.Min(1f, (tw.Elapsed - tw.Delay) / tw.Duration), u = t - 1f;
             float e = tw.Ease == EaseType.EaseOutBack ? 1f + 2.70158f * u * u * u + 1.70158f * u * u : 1f - u * u;
             object value = Lerp(tw.Start, tw.End, e, false);
-            if (property != null)
-                property.SetValue(tw.Target, value);
+            if (tw.Property != null)
+                tw.Property.SetValue(tw.Target, value);
             else
-                field.SetValue(tw.Target, value);
+                tw.Field.SetValue(tw.Target, value);
             return t < 1f;
         }
 
