@@ -56,9 +56,15 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         float mTime;
 
+        // This system, with those of its object's children when asked.
+        ParticleSystem[] Systems(bool withChildren)
+        {
+            return withChildren ? gameObject.GetComponentsInChildren<ParticleSystem>() : new[] { this };
+        }
+
         public void Play(bool withChildren)
         {
-            foreach (ParticleSystem ps in withChildren ? gameObject.GetComponentsInChildren<ParticleSystem>() : new[] { this })
+            foreach (ParticleSystem ps in Systems(withChildren))
             {
                 ps.isPlaying = true;
                 ps.mTime = 0f;
@@ -67,13 +73,13 @@ namespace UnityEngine
 
         public void Stop()
         {
-            foreach (ParticleSystem ps in gameObject.GetComponentsInChildren<ParticleSystem>())
+            foreach (ParticleSystem ps in Systems(true))
                 ps.isPlaying = false;
         }
 
         public bool IsAlive(bool withChildren)
         {
-            foreach (ParticleSystem ps in withChildren ? gameObject.GetComponentsInChildren<ParticleSystem>() : new[] { this })
+            foreach (ParticleSystem ps in Systems(withChildren))
                 if (ps.isPlaying)
                     return true;
             return false;
