@@ -178,7 +178,7 @@ public class DragItem : DragObject
 	/// 更改按下状态
 	/// </summary>
 	/// <param name="isPressed">If set to <c>true</c> is pressed.</param>
-	protected override void OnNotityPress(bool isPressed)
+	protected override void OnNotifyPress(bool isPressed)
 	{
 		if (isPressed && TouchBeginSoundID != string.Empty)
 		{
@@ -187,20 +187,20 @@ public class DragItem : DragObject
 
 		// Saves NoTouchEffect so the base class sees it as true only during this call; the value
 		// is then put back.
-		bool prveTouchEffectState = false;
+		bool prevTouchEffectState = false;
 
 		//如果是吸附移动则不需要默认的缩放效果
 		if (IsAutoMoveToCenter)
 		{
-			prveTouchEffectState = NoTouchEffect;
+			prevTouchEffectState = NoTouchEffect;
 			NoTouchEffect = true;
 		}
 
-		base.OnNotityPress(isPressed);
+		base.OnNotifyPress(isPressed);
 
 		if (IsAutoMoveToCenter)
 		{
-			NoTouchEffect = prveTouchEffectState;
+			NoTouchEffect = prevTouchEffectState;
 		}
 
 		TweenParms parms;

@@ -15,7 +15,7 @@ public class DragObject : MonoBehaviour
 
 	void OnPress(bool isPressed)
 	{
-		OnNotityPress(isPressed);
+		OnNotifyPress(isPressed);
 		if (!isPressed)
 			OnNotifyGoBack();
 	}
@@ -33,7 +33,7 @@ public class DragObject : MonoBehaviour
 	/// <summary>
 	/// A press remembers the position; unless NoTouchEffect, the object is scaled up while pressed.
 	/// </summary>
-	protected virtual void OnNotityPress(bool isPressed)
+	protected virtual void OnNotifyPress(bool isPressed)
 	{
 		if (isPressed)
 		{
