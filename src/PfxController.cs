@@ -216,11 +216,11 @@ public class PfxController : MonoBehaviour
     /// indices still line up.
     /// </summary>
     public PfxObjectData[] PfxDataArray = new PfxObjectData[0];
-    public List<PfxOperator> PfxOpertors = new List<PfxOperator>();
+    public List<PfxOperator> PfxOperators = new List<PfxOperator>();
 
     void Awake()
     {
-        PfxOpertors.Clear();
+        PfxOperators.Clear();
         for(int i = 0;i < PfxDataArray.Length;i ++)
         {
             PfxOperator op = null;
@@ -235,7 +235,7 @@ public class PfxController : MonoBehaviour
                 op.Ps.playOnAwake = false;
                 op.Ps.gameObject.SetActive(false);
             }
-            PfxOpertors.Add(op);
+            PfxOperators.Add(op);
             if(op != null)
                 WJUtils.AddChild(gameObject, op.Ps.gameObject, true);
         }
@@ -246,30 +246,30 @@ public class PfxController : MonoBehaviour
 
     void Update()
     {
-        for(int i = 0; i < PfxOpertors.Count;i ++)
+        for(int i = 0; i < PfxOperators.Count;i ++)
         {
-            if(PfxOpertors[i] != null)
-                PfxOpertors[i].Update(Time.deltaTime);
+            if(PfxOperators[i] != null)
+                PfxOperators[i].Update(Time.deltaTime);
         }
     }
 
-    public int QueryFxCount() { return PfxOpertors.Count; }
+    public int QueryFxCount() { return PfxOperators.Count; }
 
-    public void PlayFx(int index)   { if(index < PfxOpertors.Count && index >= 0 && PfxOpertors[index] != null) {                                             PfxOpertors[index].Play(); }              }
-    public void PlayAllFx()         { for(int i = 0; i < PfxOpertors.Count; i ++) { PlayFx(i);                                                                                                  }              }
-    public void StopFx(int index)   { if(index < PfxOpertors.Count && index >= 0 && PfxOpertors[index] != null) {                                             PfxOpertors[index].Stop(); }              }
-    public void StopAllFx()         { for(int i = 0; i < PfxOpertors.Count; i ++) { StopFx(i);                                                                                                  }              }
+    public void PlayFx(int index)   { if(index < PfxOperators.Count && index >= 0 && PfxOperators[index] != null) {                                             PfxOperators[index].Play(); }              }
+    public void PlayAllFx()         { for(int i = 0; i < PfxOperators.Count; i ++) { PlayFx(i);                                                                                                  }              }
+    public void StopFx(int index)   { if(index < PfxOperators.Count && index >= 0 && PfxOperators[index] != null) {                                             PfxOperators[index].Stop(); }              }
+    public void StopAllFx()         { for(int i = 0; i < PfxOperators.Count; i ++) { StopFx(i);                                                                                                  }              }
     /// <summary>
     /// Copies the entry's settings onto its operator and restarts it from the start delay.
     /// </summary>
-    public void ResetFx(int index)  { if(index < PfxOpertors.Count && index >= 0 && PfxOpertors[index] != null) { PfxOpertors[index].Offset = PfxDataArray[index].PositionOffset; PfxOpertors[index].Active = PfxDataArray[index].Active; PfxOpertors[index].Reset(PfxDataArray[index].PlayMode, PfxDataArray[index].StartDelay, PfxDataArray[index].LoopInterval, PfxDataArray[index].LoopCount);  }              }
-    public void ResetAllFx(){ for(int i = 0; i < PfxOpertors.Count; i ++) {ResetFx(i);                                                                                                    }              }
+    public void ResetFx(int index)  { if(index < PfxOperators.Count && index >= 0 && PfxOperators[index] != null) { PfxOperators[index].Offset = PfxDataArray[index].PositionOffset; PfxOperators[index].Active = PfxDataArray[index].Active; PfxOperators[index].Reset(PfxDataArray[index].PlayMode, PfxDataArray[index].StartDelay, PfxDataArray[index].LoopInterval, PfxDataArray[index].LoopCount);  }              }
+    public void ResetAllFx(){ for(int i = 0; i < PfxOperators.Count; i ++) {ResetFx(i);                                                                                                    }              }
     /// <summary>
     /// The data entry is written too, so a later ResetFx keeps the new offset instead of reverting
     /// it.
     /// </summary>
-    public void SetFxOffset(int index, Vector3 offset) { if(index < PfxOpertors.Count && index >= 0 && PfxOpertors[index] != null) { PfxDataArray[index].PositionOffset = offset; PfxOpertors[index].Offset = offset;  }              }
-    public void SetFxActive(int index, bool b) { if(index < PfxOpertors.Count && index >= 0 && PfxOpertors[index] != null) { PfxDataArray[index].Active = b; PfxOpertors[index].Active = b;  }              }
+    public void SetFxOffset(int index, Vector3 offset) { if(index < PfxOperators.Count && index >= 0 && PfxOperators[index] != null) { PfxDataArray[index].PositionOffset = offset; PfxOperators[index].Offset = offset;  }              }
+    public void SetFxActive(int index, bool b) { if(index < PfxOperators.Count && index >= 0 && PfxOperators[index] != null) { PfxDataArray[index].Active = b; PfxOperators[index].Active = b;  }              }
 
 
     public Vector3 CalcFxPositionInWorld(int index)

@@ -72,7 +72,7 @@ public class EffectTests : SceneTest
     public void ControllerPlaysEachEffectAfterItsDelayAndLoopsItsCount(PfxController.PfxPlayMode mode, int loopCount, int min, int max)
     {
         PfxController pc = MakeController(new PfxController.PfxObjectData { ParticlePrefab = MakePrefab(), PositionOffset = new Vector3(0, 1, 0), PlayMode = mode, StartDelay = 0.5f, LoopInterval = 0.5f, LoopCount = loopCount });
-        ParticleSystem ps = pc.PfxOpertors[0].Ps;
+        ParticleSystem ps = pc.PfxOperators[0].Ps;
         Assert.Same(pc.transform, ps.transform.parent);
         Near(new Vector3(0, 1, 0), ps.transform.localPosition);
         Run(0.4f);
@@ -84,7 +84,7 @@ public class EffectTests : SceneTest
     public void ControllerPlaysStopsMovesAndPausesEffectsByIndex()
     {
         PfxController pc = MakeController(new PfxController.PfxObjectData { ParticlePrefab = MakePrefab(), PlayMode = PfxController.PfxPlayMode.Loop }, new PfxController.PfxObjectData());
-        ParticleSystem ps = pc.PfxOpertors[0].Ps;
+        ParticleSystem ps = pc.PfxOperators[0].Ps;
         Run(0.2f);
         Assert.True(ps.isPlaying);
         pc.StopFx(0);
