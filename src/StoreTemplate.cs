@@ -26,7 +26,7 @@ public class StoreTemplate
 		}
 		System.Collections.Generic.List<StoreTemplate> list = new System.Collections.Generic.List<StoreTemplate>();
 		foreach(System.Collections.Generic.KeyValuePair<string, StoreTemplate> kvp in msData){
-			if((kvp.Key.ToString()+":").StartsWith(tempKey)){
+			if((kvp.Key+":").StartsWith(tempKey)){
 				list.Add(kvp.Value);
 			}
 		}

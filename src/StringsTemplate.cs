@@ -29,7 +29,7 @@ public class StringsTemplate
 		}
 		System.Collections.Generic.List<StringsTemplate> list = new System.Collections.Generic.List<StringsTemplate>();
 		foreach(System.Collections.Generic.KeyValuePair<string, StringsTemplate> kvp in msData){
-			if((kvp.Key.ToString()+":").StartsWith(tempKey)){
+			if((kvp.Key+":").StartsWith(tempKey)){
 				list.Add(kvp.Value);
 			}
 		}
